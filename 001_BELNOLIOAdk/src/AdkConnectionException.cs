@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.Serialization;
+
+
+namespace BELNOLIO.Adk
+{
+    /// <summary>
+    /// Thrown when an ADK connection fails to open.
+    /// </summary>
+    [Serializable()]
+    public class AdkConnectionException : Exception
+    {
+        /// <summary>
+        /// The FTG company
+        /// </summary>
+        public string Company { get; set; }
+
+        /// <summary>
+        /// Pathway to commonfiles
+        /// </summary>
+        public string CommonFiles { get; set; }
+
+        /// <summary>
+        /// No constructor sets Company or CommonFiles, so assign them after construction.
+        /// </summary>
+        public AdkConnectionException() : base() { }
+
+        public AdkConnectionException(string message) : base(message) { }
+
+        public AdkConnectionException(string message, Exception innerException) : base(message, innerException) { }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            // The base call keeps the message, inner exception and stack trace in the serialized
+            // data.
+            base.GetObjectData(info, context);
+
+            info.AddValue("Company", Company);
+            info.AddValue("CommonFiles", CommonFiles);
+        }
+    }
+}
