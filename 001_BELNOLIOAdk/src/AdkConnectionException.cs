@@ -21,13 +21,22 @@ namespace BELNOLIO.Adk
         public string CommonFiles { get; set; }
 
         /// <summary>
-        /// No constructor sets Company or CommonFiles, so assign them after construction.
+        /// No public constructor sets Company or CommonFiles, so assign them after construction.
         /// </summary>
         public AdkConnectionException() : base() { }
 
         public AdkConnectionException(string message) : base(message) { }
 
         public AdkConnectionException(string message, Exception innerException) : base(message, innerException) { }
+
+        /// <summary>
+        /// Reads Company and CommonFiles back from the serialized data.
+        /// </summary>
+        protected AdkConnectionException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+            Company = info.GetString("Company");
+            CommonFiles = info.GetString("CommonFiles");
+        }
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {

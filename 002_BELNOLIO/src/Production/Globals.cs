@@ -137,7 +137,12 @@ namespace Production
 
     public void GenerateConnStrings()
     {
-
+      foreach (Connections conn in Enum.GetValues(typeof(Connections)))
+      {
+        var setting = System.Configuration.ConfigurationManager.ConnectionStrings[conn.ToString()];
+        if (setting != null)
+          ConnectionStrings[conn] = setting.ConnectionString;
+      }
     }
 
     private static BELNOLIOLicence GetLicense()

@@ -2,8 +2,6 @@ using BELNOLIO.Modules.Production.Controllers;
 using BELNOLIO.Modules.Production.Models;
 using BELNOLIO.Modules.Production.Views;
 using BELNOLIOCommonClasses.Logging;
-using BELNOLIOCommonClasses.Business;
-using BELNOLIOCommonClasses.Interfaces;
 using BELNOLIOCommonClasses.Helpers;
 using System;
 using System.Text;

@@ -8,7 +8,6 @@ using log4net;
 using BELNOLIO.Adk;
 using BELNOLIO.Adk.Models;
 using BelnolioAdkLib.Controllers;
-using BELNOLIO.Adk.Enums;
 
 namespace BELNOLIO.Modules.Production.Controllers
 {

@@ -1,4 +1,3 @@
-using BELNOLIO.Modules.Production.Models.DocumentTypes;
 using BELNOLIO.Modules.Production.Models;
 using BELNOLIO.Adk.Models;
 

@@ -44,10 +44,8 @@ namespace BELNOLIO.Modules.Production.Controllers
             }
             catch (Exception ex)
             {
-                // The rethrown message names RowFromCellName even though it comes from
-                // ColFromCellName, and only the message text of the inner exception is carried
-                // along.
-                throw new Exception(string.Format("RowFromCellName({0}): {1}", cellName, ex.Message));
+                // Only the message text of the inner exception is carried along.
+                throw new Exception(string.Format("ColFromCellName({0}): {1}", cellName, ex.Message));
             }
         }
 
@@ -304,8 +302,8 @@ namespace BELNOLIO.Modules.Production.Controllers
                 // The cell is first parsed from its displayed Text using the current culture.
                 if (cell != null)
                 {
-                    // Empty text fails TryParse and goes to the fallback; on an empty cell that
-                    // fallback reads as 0, not null.
+                    // Empty text fails TryParse and goes to the fallback, which leaves an empty
+                    // cell as null.
                     if (decimal.TryParse(cell.Text, out decimal rs))
                     {
                         //Sätt tillbaka ut data
@@ -316,16 +314,18 @@ namespace BELNOLIO.Modules.Production.Controllers
                         //Konvertera celldata till ett decimal-värde
                         try
                         {
-                            // The fallback calls ToString on the range, not on its value, and
-                            // swaps "." for "," so that "1.5" parses under a culture that uses a
-                            // decimal comma.
-                            result = Convert.ToDecimal(cell.ToString().Replace(".", ","));
+                            // The fallback converts the cell's value, swapping "." for "," so
+                            // that "1.5" parses under a culture that uses a decimal comma.
+                            if (cell.Value != null)
+                            {
+                                result = Convert.ToDecimal(cell.Value.ToString().Replace(".", ","));
+                            }
                         }
                         catch (Exception ex)
                         {
                             // Parse errors are reported in Swedish with the offending text, then
                             // wrapped again by the outer catch.
-                            throw new Exception(string.Format("Det går inte att omvandla \"{0}\" till ett decimaltal: {1}", cell.ToString(), ex.Message));
+                            throw new Exception(string.Format("Det går inte att omvandla \"{0}\" till ett decimaltal: {1}", cell.Value, ex.Message));
                         }
                     }
                 }

@@ -90,14 +90,14 @@ namespace BELNOLIO.Modules.Production.Controllers
 
         /// <summary>
         /// The pivot is zero-based, so booking 1234, pivot 0 and recipe article A1 give
-        /// Produktion_1234_1_A1.xlsx.
+        /// Produktion_1234_1_A1.xlsx in the module's Excel folder.
         /// </summary>
         internal static string GetReportFilename(int productionItemPivot, BELNOLIO.Modules.Production.Models.ProductionDocumentItem model)
         {
             string root = ModuleController.Instance.GetModuleFolder(ModuleFolders.Excel);
             string pivotStr = string.Format("_{0}", productionItemPivot + 1);
             string filename = string.Format("Produktion_{0}{1}_{2}.xlsx", model.BookingNo, pivotStr, model.RecipeArticleNo);
-            return Path.Combine(new string[] { filename });
+            return Path.Combine(new string[] { root, filename });
         }
     }
 }

@@ -1,4 +1,3 @@
-using BELNOLIOCommonViews.Helpers;
 using Production.Properties;
 using System;
 using System.Collections.Generic;
@@ -197,6 +196,7 @@ namespace BELNOLIO.Modules.Production.Views
             // 
             // RefreshListTimer
             // 
+            this.RefreshListTimer.Enabled = true;
             this.RefreshListTimer.Tick += new System.EventHandler(this.RefreshListTimer_Tick);
             // 
             // FilterTimer

@@ -6,13 +6,10 @@ using System.Media;
 using System.Windows.Forms;
 using Production.Interfaces;
 using BELNOLIO.Modules.Production.Controllers;
-using BELNOLIOCommonClasses;
 using BELNOLIOCommonClasses.Logging;
-using BELNOLIOCommonViews.Forms;
 using BELNOLIO.Modules.Production.Models;
-using BELNOLIO.DomainLayer.Domain;
 using BELNOLIO.Modules.Production;
-using BELNOLIOCommonViews.Helpers;
+using Mattplanering.Helpers;
 
 namespace BELNOLIO.Modules.Production.Views
 {

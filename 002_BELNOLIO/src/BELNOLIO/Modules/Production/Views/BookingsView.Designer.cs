@@ -267,6 +267,7 @@ namespace BELNOLIO.Modules.Production.Views
             // 
             // RefreshBookingsTimer
             // 
+            this.RefreshBookingsTimer.Enabled = true;
             this.RefreshBookingsTimer.Interval = 10;
             this.RefreshBookingsTimer.Tick += new System.EventHandler(this.RefreshBookingsTimer_Tick);
             // 
