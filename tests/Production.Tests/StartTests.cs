@@ -12,11 +12,9 @@ namespace Production.Tests
             TestHost.Start(size: null);
             Assert.Contains("/production", ModuleDataController.Instance.GetCmdLineParamsInfo());
 
-            using (var form = TestHost.ShowMainForm())
-            {
-                Assert.True(TestHost.Find<Panel>(TestHost.Container.ArticlesView, "LicenseInfoPanel").Visible);
-                form.Close();
-            }
+            var form = TestHost.ShowMainForm();
+            Assert.True(TestHost.Find<Panel>(TestHost.Container.ArticlesView, "LicenseInfoPanel").Visible);
+            TestHost.Close(form);
         }
     }
 }

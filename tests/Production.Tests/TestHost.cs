@@ -133,6 +133,15 @@ namespace Production.Tests
             get { return (BELNOLIO.Modules.Production.Views.ModuleUIContainer)ModuleInfo.Instance.GUI; }
         }
 
+        /// <summary>
+        /// Closes the start's window but keeps the module's GUI, which the module keeps for the run.
+        /// </summary>
+        public static void Close(Form form)
+        {
+            form.Controls.Remove(ModuleInfo.Instance.GUI);
+            form.Close();
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
