@@ -133,9 +133,11 @@ namespace Production.Tests
                 long first = ModuleSettings.Settings.ReservationOrderNo.Value;
                 Assert.Equal("Reservationsorder", TestHost.Scalar("select text from ord where ordnr = @p0", first));
 
-                using (TestHost.AnswerDialogs(button: "No")) create.PerformClick();
+                TestHost.Button = "No";
+                create.PerformClick();
                 Assert.Equal(first, ModuleSettings.Settings.ReservationOrderNo);
-                using (TestHost.AnswerDialogs(button: "Yes")) create.PerformClick();
+                TestHost.Button = "Yes";
+                create.PerformClick();
                 Assert.Equal(first + 1, ModuleSettings.Settings.ReservationOrderNo);
             }
         }

@@ -42,6 +42,9 @@ namespace Production.Tests
                 ProductionStart.Program.Register(SettingsFolder);
             }
             log.Clear();
+            Answer = Button = null;
+            Dialogs.Clear();
+            if (watcher == null) WatchDialogs();
             Sql("truncate art, artpaket, artgrp, bst, bstrad, ord, ordrad");
             if (File.Exists(ModuleInfo.Instance.SettingsFileName)) File.Delete(ModuleInfo.Instance.SettingsFileName);
             ModuleDataController.Instance.LoadModuleSettings();
@@ -161,25 +164,35 @@ namespace Production.Tests
         }
 
         /// <summary>
-        /// Answers each modal dialog that opens while the returned timer runs: types text into its
-        /// text box, if it has one, and presses its accept button (or its first button).
+        /// What the next modal dialogs get: text for their text box (InputBox) and the button to
+        /// press (by default the accept button or the first one). Start resets both.
         /// </summary>
-        public static System.Windows.Forms.Timer AnswerDialogs(string text = null, string button = null)
+        public static string Answer, Button;
+
+        /// <summary>
+        /// The texts of the message boxes that were answered.
+        /// </summary>
+        public static readonly System.Collections.Generic.List<string> Dialogs = new System.Collections.Generic.List<string>();
+
+        static System.Windows.Forms.Timer watcher;
+
+        static void WatchDialogs()
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            watcher = new System.Windows.Forms.Timer { Interval = 200 };
+            watcher.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                 {
+                    var message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Dialogs.Add(message != null ? (string)message.GetValue(form) : form.Text);
                     var textBox = Descendants(form).OfType<TextBox>().FirstOrDefault();
-                    if (textBox != null && text != null) textBox.Text = text;
-                    var buttons = Descendants(form).OfType<Button>().ToList();
-                    var press = buttons.FirstOrDefault(b => button != null && b.Text.Replace("&", "") == button) ?? form.AcceptButton as Button ?? buttons.FirstOrDefault();
+                    if (textBox != null && Answer != null) textBox.Text = Answer;
+                    var buttons = Descendants(form).OfType<System.Windows.Forms.Button>().ToList();
+                    var press = buttons.FirstOrDefault(b => Button != null && b.Text.Replace("&", "") == Button) ?? form.AcceptButton as System.Windows.Forms.Button ?? buttons.FirstOrDefault();
                     if (press != null) press.PerformClick(); else form.Close();
                 }
             };
-            timer.Start();
-            return timer;
+            watcher.Start();
         }
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)

@@ -314,7 +314,7 @@ namespace BELNOLIO.Modules.Production.Views
             // 
             // ArticlesBS
             // 
-            this.ArticlesBS.DataSource = typeof(System.Collections.Generic.List<BELNOLIO.Modules.Production.Models.ProduceableArticleListItem>);
+            this.ArticlesBS.DataSource = new System.Collections.Generic.List<BELNOLIO.Modules.Production.Models.ProduceableArticleListItem>();
             this.ArticlesBS.CurrentChanged += new System.EventHandler(this.ArticlesBS_CurrentChanged);
             // 
             // RecipeList
@@ -482,7 +482,7 @@ namespace BELNOLIO.Modules.Production.Views
             // 
             // RecipeBS
             // 
-            this.RecipeBS.DataSource = typeof(System.Collections.Generic.List<BELNOLIO.Modules.Production.Models.RecipeModelItem>);
+            this.RecipeBS.DataSource = new System.Collections.Generic.List<BELNOLIO.Modules.Production.Models.RecipeModelItem>();
             // 
             // ProdArtTitleLabel
             // 

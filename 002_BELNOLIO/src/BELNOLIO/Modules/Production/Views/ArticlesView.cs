@@ -171,8 +171,8 @@ namespace BELNOLIO.Modules.Production.Views
                 }
                 else if (this.produceable_articles != null)
                 {
-                    // Matches a substring of the article number's text form. LINQ defers the
-                    // predicate until the binding source enumerates the result.
+                    // Matches a substring of the article number's text form. The result is bound
+                    // as a list: Mono's binding source does not take a bare enumeration.
                     var filteredList = this.produceable_articles.Where
                         (delegate(ProduceableArticleListItem x)
                             {
@@ -181,7 +181,7 @@ namespace BELNOLIO.Modules.Production.Views
                             }
                         );
 
-                    this.ArticlesBS.DataSource = filteredList;
+                    this.ArticlesBS.DataSource = filteredList.ToList();
                 }
             }
             catch (Exception ex)

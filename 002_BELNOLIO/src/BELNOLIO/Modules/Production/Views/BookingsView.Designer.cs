@@ -263,7 +263,7 @@ namespace BELNOLIO.Modules.Production.Views
             // 
             // BookingsBS
             // 
-            this.BookingsBS.DataSource = typeof(System.Collections.Generic.List<BELNOLIO.Modules.Production.Controllers.ComplexOpenBooking>);
+            this.BookingsBS.DataSource = new System.Collections.Generic.List<BELNOLIO.Modules.Production.Controllers.ComplexOpenBooking>();
             // 
             // RefreshBookingsTimer
             // 

@@ -259,7 +259,7 @@ namespace BELNOLIO.Modules.Production.Views
                             (!string.IsNullOrWhiteSpace(FilterBookingNoTB.Text) && x.DocumentNo.ToString().Contains(FilterBookingNoTB.Text)) ||
                             (!string.IsNullOrWhiteSpace(FilterSupplierTB.Text) && (x.SupplierNumber.Contains(FilterSupplierTB.Text) || x.SupplierName.Contains(FilterSupplierTB.Text)))
                       );
-                    BookingsBS.DataSource = filtered;
+                    BookingsBS.DataSource = filtered.ToArray();
                 }
             }
             catch (Exception ex)

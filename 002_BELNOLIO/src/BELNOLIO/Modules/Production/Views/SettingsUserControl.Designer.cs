@@ -178,7 +178,7 @@ namespace BELNOLIO.Modules.Production.Views
             // 
             // AccountingCodeItemsBS
             // 
-            this.AccountingCodeItemsBS.DataSource = typeof(BELNOLIO.Modules.Production.DataTypes.AccountingCodesItems[]);
+            this.AccountingCodeItemsBS.DataSource = new BELNOLIO.Modules.Production.DataTypes.AccountingCodesItems[0];
             // 
             // AccountingCodeItemsLabel
             // 
