@@ -23,6 +23,7 @@ namespace Production.Tests
             TestHost.Recipe("P2", "K2", 12);
             form = TestHost.ShowMainForm();
             view = TestHost.Container.ArticlesView;
+            BELNOLIO.Modules.Production.Controllers.ModuleController.Instance.ShowArticlesList(true, false);
         }
 
         public void Dispose()
@@ -120,7 +121,7 @@ namespace Production.Tests
         [Fact]
         public void ViewMenuSwitchesToBookingsAndBack()
         {
-            ((ToolStripMenuItem)TestHost.Find<Button>(view, "SelectViewButton").ContextMenuStrip?.Items[0] ?? FindMenuItem(view, "SelectBookingViewMenuItem")).PerformClick();
+            FindMenuItem(view, "SelectBookingViewMenuItem").PerformClick();
             Assert.True(TestHost.Container.BookingsView.Visible);
             Assert.False(view.Visible);
             FindMenuItem(TestHost.Container.BookingsView, "ArticlesViewMenuItem").PerformClick();

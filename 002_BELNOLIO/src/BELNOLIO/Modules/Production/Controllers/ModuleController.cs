@@ -107,7 +107,7 @@ namespace BELNOLIO.Modules.Production.Controllers
 
         public string GetModuleFile(ModuleFiles file)
         {
-            string folder = Path.GetDirectoryName(typeof(ModuleController).Assembly.Location);
+            string folder = Path.GetDirectoryName(new Uri(typeof(ModuleController).Assembly.CodeBase).LocalPath);
             switch (file)
             {
                 case ModuleFiles.Production_Excel:

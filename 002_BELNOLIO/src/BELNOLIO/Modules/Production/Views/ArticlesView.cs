@@ -62,6 +62,8 @@ namespace BELNOLIO.Modules.Production.Views
                 // so failures also disconnect.
                 ModuleController.Instance.ConnectToVisma("ArticlesView.RefreshArticlesList");
                 this.produceable_articles = ModuleController.Instance.GetProduceableArticles();
+                // Mono's grid fails when the position lies past the end of a shorter new list.
+                this.ArticlesBS.Position = 0;
                 this.ArticlesBS.DataSource = this.produceable_articles;
             }
             catch (Exception ex)
@@ -163,6 +165,8 @@ namespace BELNOLIO.Modules.Production.Views
 
             try
             {
+                // Mono's grid fails when the position lies past the end of a shorter new list.
+                this.ArticlesBS.Position = 0;
                 if (string.IsNullOrWhiteSpace(this.FilterArtNoTB.Text) && string.IsNullOrWhiteSpace(this.FilterSupplierTB.Text))
                 {
                     // An empty filter restores the full list. If nothing has been loaded yet, this
@@ -258,6 +262,8 @@ namespace BELNOLIO.Modules.Production.Views
                 // since the last full refresh show up.
                 ModuleController.Instance.AnalyzeAvailibility(pal);
 
+                // Mono's grid fails when the position lies past the end of a shorter new list.
+                this.RecipeBS.Position = 0;
                 if (article.Recipe != null)
                 {
                     this.RecipeBS.DataSource = article.Recipe.Items;

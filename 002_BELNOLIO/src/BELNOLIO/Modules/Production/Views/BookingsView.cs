@@ -56,6 +56,8 @@ namespace BELNOLIO.Modules.Production.Views
                 // enumerates the source after the disconnect in finally. Only bookings with
                 // Printed set are listed.
                 open_bookings=ModuleController.Instance.GetCompleBookingList().Where(w=> w.Printed).ToArray();
+                // Mono's grid fails when the position lies past the end of a shorter new list.
+                BookingsBS.Position = 0;
                 BookingsBS.DataSource = open_bookings;
             }
             catch (Exception ex)
@@ -244,6 +246,8 @@ namespace BELNOLIO.Modules.Production.Views
             FilterTimer.Stop();
             try
             {
+                // Mono's grid fails when the position lies past the end of a shorter new list.
+                BookingsBS.Position = 0;
                 if (string.IsNullOrWhiteSpace(FilterBookingNoTB.Text) && string.IsNullOrWhiteSpace(FilterSupplierTB.Text))
                 {
                     // Clearing both fields rebinds the whole snapshot from the last refresh
