@@ -11,12 +11,10 @@ namespace BELNOLIO.License
             public string users { get; set; }
         }
 
-        public string FileName { get; private set; }
         public AppInfo App { get; } = new AppInfo();
 
         public BELNOLIOLicence(string fileName)
         {
-            FileName = fileName;
         }
 
         public bool Validate()

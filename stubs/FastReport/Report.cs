@@ -15,11 +15,9 @@ namespace FastReport
     public class Report
     {
         public PrintSettings PrintSettings { get; } = new PrintSettings();
-        public bool Prepared { get; private set; }
 
         public bool Prepare()
         {
-            Prepared = true;
             return true;
         }
 

@@ -29,7 +29,7 @@ namespace Production.Tests
         public void Dispose()
         {
             TestHost.Close(form);
-            Assert.Empty(TestHost.Dialogs.Where(d => !d.StartsWith("Starta produktion: Ogiltigt antal") && d != "Producera"));
+            Assert.DoesNotContain(TestHost.Dialogs, d => !d.StartsWith("Starta produktion: Ogiltigt antal") && d != "Producera");
         }
 
         DataGridView Articles

@@ -24,13 +24,13 @@ namespace Production.Tests
         [Fact]
         public void ReportJobDesignsOrPreparesPrintsAndExports()
         {
-            var report = new FastReport.Report();
-            FastReportController.ExecuteJob(new Job { Settings = { Design = true, Pdf = true } }, report);
-            Assert.False(report.Prepared);
+            var design = new Job { Settings = { Design = true, Pdf = true } };
+            FastReportController.ExecuteJob(design, new FastReport.Report());
+            Assert.Null(design.Settings.PdfFilename);
 
+            var report = new FastReport.Report();
             var job = new Job { Settings = { Print = true, PrinterName = "Lager", Pdf = true } };
             FastReportController.ExecuteJob(job, report);
-            Assert.True(report.Prepared);
             Assert.False(report.PrintSettings.ShowDialog);
             Assert.Equal("Lager", job.Settings.PrinterName);
             string made = Path.Combine(ModuleController.Instance.GetModuleFolder(ModuleFolders.PDF), job.Settings.PdfFilename);
@@ -41,9 +41,9 @@ namespace Production.Tests
             Assert.True(File.Exists(full));
 
             ModuleSettings.Settings.StartDesigner = true;
-            report = new FastReport.Report();
-            FastReportController.ExecuteJob(new Job(), report);
-            Assert.False(report.Prepared);
+            design = new Job { Settings = { Pdf = true } };
+            FastReportController.ExecuteJob(design, new FastReport.Report());
+            Assert.Null(design.Settings.PdfFilename);
         }
 
         [Fact]

@@ -7,16 +7,15 @@ namespace BELNOLIO.Modules.Production.Models
     /// </summary>
     public class Job
     {
-        public string Name { get; set; } = "Rapport";
         public JobSettings Settings { get; set; } = new JobSettings();
 
         /// <summary>
-        /// The set PDF name, or a new one from the job's name and the time when none is set.
+        /// The set PDF name, or a new one from the time when none is set.
         /// </summary>
         public string GetPDFFilename()
         {
             if (!string.IsNullOrEmpty(Settings.PdfFilename)) return Settings.PdfFilename;
-            return string.Format("{0}_{1:yyyyMMdd_HHmmss}.pdf", Name, DateTime.Now);
+            return string.Format("Rapport_{0:yyyyMMdd_HHmmss}.pdf", DateTime.Now);
         }
     }
 
