@@ -139,6 +139,11 @@ namespace Production.Tests
                 TestHost.Button = "Yes";
                 create.PerformClick();
                 Assert.Equal(first + 1, ModuleSettings.Settings.ReservationOrderNo);
+
+                ProdAdminController.Instance.Company = "";
+                create.PerformClick();
+                Assert.Equal(first + 1, ModuleSettings.Settings.ReservationOrderNo);
+                Assert.Equal("Fel när reservationsorder skulle skapas: Inget företag har angetts.", TestHost.Dialogs.Last());
             }
         }
     }
