@@ -73,12 +73,15 @@ namespace Production.Tests
         [Fact]
         public void FilterNarrowsAndClearingRestores()
         {
+            TestHost.Sql("update art set huvudlev = 'L5' where artnr = 'P2'");
             Refresh();
             var filter = TestHost.Find<TextBox>(view, "FilterArtNoTB");
             filter.Text = "2";
             TestHost.WaitFor(() => Listed().SequenceEqual(new[] { "P2" }));
             filter.Text = "";
             TestHost.WaitFor(() => Listed().SequenceEqual(new[] { "P1", "P2" }));
+            TestHost.Find<TextBox>(view, "FilterSupplierTB").Text = "L5";
+            TestHost.WaitFor(() => Listed().SequenceEqual(new[] { "P2" }));
         }
 
         [Fact]

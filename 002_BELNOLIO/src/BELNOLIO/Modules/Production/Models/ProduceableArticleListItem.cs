@@ -30,6 +30,9 @@ namespace BELNOLIO.Modules.Production.Models
         [ConnectedField(typeof(Article), nameof(Article.Quantity_in_stock))]
         public double Quantity_in_stock { get; set; }
 
+        [ConnectedField(typeof(Article), nameof(Article.Main_supplier))]
+        public string MainSupplier { get; set; }
+
         /// <summary>
         /// null until AnalyzeAvailibility has run.
         /// </summary>

@@ -175,13 +175,15 @@ namespace BELNOLIO.Modules.Production.Views
                 }
                 else if (this.produceable_articles != null)
                 {
-                    // Matches a substring of the article number's text form. The result is bound
-                    // as a list: Mono's binding source does not take a bare enumeration.
+                    // Matches a substring of the article number's text form or of the main
+                    // supplier. The result is bound as a list: Mono's binding source does not
+                    // take a bare enumeration.
                     var filteredList = this.produceable_articles.Where
                         (delegate(ProduceableArticleListItem x)
                             {
                                 return
-                                    (!string.IsNullOrWhiteSpace(this.FilterArtNoTB.Text) && x.ArticleNo.ToString().Contains(this.FilterArtNoTB.Text));
+                                    (!string.IsNullOrWhiteSpace(this.FilterArtNoTB.Text) && x.ArticleNo.ToString().Contains(this.FilterArtNoTB.Text)) ||
+                                    (!string.IsNullOrWhiteSpace(this.FilterSupplierTB.Text) && x.MainSupplier.Contains(this.FilterSupplierTB.Text));
                             }
                         );
 
