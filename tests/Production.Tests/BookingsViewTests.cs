@@ -143,6 +143,11 @@ namespace Production.Tests
             ModuleController.Instance.SetBookingPrinted(3);
             ModuleController.Instance.DisconnectFromVisma("test");
             Assert.Equal(1, TestHost.Scalar("select utskriven from bst where bstnr = 3"));
+
+            TestHost.Find<TextBox>(view, "FilterBookingNoTB").Text = "99";
+            TestHost.WaitFor(() => Listed().Length == 0);
+            TestHost.Find<Button>(view, "CreateWorkDocBtn").PerformClick();
+            Assert.Equal("Ett fel uppstod när produktionsdokument skulle exporteras. En beställning måste väljas innan det går att skapa arbetsdokument för den.", Assert.Single(TestHost.Dialogs));
         }
 
         [Fact]

@@ -303,8 +303,9 @@ namespace BELNOLIO.Modules.Production.Views
             }
             catch (Exception ex)
             {
-                // Failures here are logged without a dialog, unlike the other actions.
-                LogController.Instance.ItemError("Ett fel uppstod när produktionsdokument skulle exporteras. " + ex.Message, ex);
+                string error_message = "Ett fel uppstod när produktionsdokument skulle exporteras. " + ex.Message;
+                LogController.Instance.ItemError(error_message, ex);
+                MessageBox.Show(error_message, "Fel", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
             finally
             {
