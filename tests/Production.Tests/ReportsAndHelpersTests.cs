@@ -104,7 +104,7 @@ namespace Production.Tests
         }
 
         [Fact]
-        public void NumberSeriesRunsPerDayAcrossRunsAndStartsOverOnUnreadableFile()
+        public void NumberSeriesRunsPerDayAcrossRunsAndStopsOnUnreadableFile()
         {
             var numbers = new NumberGeneratorController();
             File.Delete(numbers.FileName);
@@ -113,7 +113,8 @@ namespace Production.Tests
             Assert.Equal(3, new NumberGeneratorController().GenerateNumber(day));
 
             File.WriteAllText(numbers.FileName, "inte xml");
-            Assert.Equal(1, numbers.GenerateNumber(day));
+            Assert.StartsWith("Nummerserien i", Assert.Throws<Exception>(() => numbers.GenerateNumber(day)).Message);
+            Assert.Equal("inte xml", File.ReadAllText(numbers.FileName));
         }
 
         [Fact]

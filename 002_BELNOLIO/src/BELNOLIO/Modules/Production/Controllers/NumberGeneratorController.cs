@@ -57,11 +57,11 @@ namespace BELNOLIO.Modules.Production.Controllers
                     {
                         series = (List<NumberSeries>)x.Deserialize(reader);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        // An unreadable file is treated as empty, so every day's counter restarts
-                        // at 1 and the next Save overwrites the file.
-                        series = new List<NumberSeries>();
+                        // An unreadable file stops the numbering, so no number is handed out twice
+                        // and the file is kept as it is.
+                        throw new Exception(string.Format("Nummerserien i \"{0}\" kan inte läsas: {1}", fileName, ex.Message), ex);
                     }
                     finally
                     {
