@@ -47,6 +47,7 @@ namespace Production.Tests
             if (watcher == null) WatchDialogs();
             Sql("truncate art, artpaket, artgrp, bst, bstrad, ord, ordrad");
             if (File.Exists(ModuleInfo.Instance.SettingsFileName)) File.Delete(ModuleInfo.Instance.SettingsFileName);
+            File.Delete(new NumberGeneratorController().FileName);
             ModuleDataController.Instance.LoadModuleSettings();
             SetLicence(size);
         }
