@@ -40,6 +40,7 @@ namespace Production.Tests
                 log = new MemoryAppender();
                 log4net.Config.BasicConfigurator.Configure(log);
                 ProductionStart.Program.Register(SettingsFolder);
+                Directory.CreateDirectory(SettingsFolder);
             }
             log.Clear();
             Answer = Button = null;
