@@ -293,8 +293,8 @@ namespace BELNOLIO.Modules.Production.Controllers
             //Försöker returnerar här, vid fel läggs extra information och meddelandet skickas upp
             try
             {
-                // null is returned only for an empty cell text; any text that will not parse
-                // throws instead.
+                // null is returned only for an empty cell; text that will not parse falls back to
+                // the cell's value, and a value that will not convert either throws.
                 decimal? result = null;
 
                 //Försök hämta cell och kolla innehåll
