@@ -37,12 +37,12 @@ namespace BELNOLIO.Modules.Production.Controllers
             // Each configured supplier number is quoted with embedded single quotes doubled, so
             // "10,2'0" becomes '10','2''0'. Whitespace around commas is kept, so " 20" will not
             // match "20".
-            var sqlOurSuplliers = string.Join(",", ModuleSettings.Settings.OurSupplierNo.Split(',').Select(q => "'" + q.Replace("'", "''") + "'"));
+            var sqlOurSuppliers = string.Join(",", ModuleSettings.Settings.OurSupplierNo.Split(',').Select(q => "'" + q.Replace("'", "''") + "'"));
             // An order counts as open only when delivered, cancelled and not-ready flags are all
             // NULL or 0; all three conditions are required.
             var sqlSelect =
                 $" select " + sqlFieldsString +
-                $" from bst where levnr in ( {sqlOurSuplliers} ) and " +
+                $" from bst where levnr in ( {sqlOurSuppliers} ) and " +
                 $" (LEVERERAD is null or levererad = 0 ) and " +
                 $" ( makul is null or makul = 0) and " +
                 $" ( ejklar is null or ejklar = 0 )";
@@ -62,8 +62,8 @@ namespace BELNOLIO.Modules.Production.Controllers
             // is only appended together with the supplier filter so the WHERE clause stays valid.
             if(!string.IsNullOrWhiteSpace(ModuleSettings.Settings.OurSupplierNo))
             {
-               var sqlOurSuplliers = string.Join(",", ModuleSettings.Settings.OurSupplierNo.Split(',').Select(q => "'" + q.Replace("'", "''") + "'"));
-               sb.Append($" levnr in ( {sqlOurSuplliers} )  and ");
+               var sqlOurSuppliers = string.Join(",", ModuleSettings.Settings.OurSupplierNo.Split(',').Select(q => "'" + q.Replace("'", "''") + "'"));
+               sb.Append($" levnr in ( {sqlOurSuppliers} )  and ");
             }
             sb.Append(
                 $" (LEVERERAD is null or levererad = 0 ) and " +

@@ -436,13 +436,13 @@ namespace BELNOLIO.Modules.Production.Controllers
                 //Tilldela till worksheetet
                 sheet.Cells[row, col].Value = value;
             }
-            catch (Exception eionex)
+            catch (Exception ex)
             {
                 //Skicka upp felmeddelande
-                string msg = string.Format("SetCellValue(): {0}", eionex.Message);
+                string msg = string.Format("SetCellValue(): {0}", ex.Message);
                 // The error is logged before it is thrown, so a caller that logs as well will
                 // record it twice.
-                BELNOLIOCommonClasses.Logging.LogController.Instance.ItemError(msg, eionex);
+                BELNOLIOCommonClasses.Logging.LogController.Instance.ItemError(msg, ex);
                 // The new exception keeps only the message and drops the inner exception and its
                 // stack.
                 throw new Exception(msg);
@@ -651,41 +651,41 @@ namespace BELNOLIO.Modules.Production.Controllers
                 //Läs in rubrikrad
                 //Hämta startkolums int som börjar från 1
 
-                int startCol2Int = ColAsInt(startCell);
+                int startColInt = ColAsInt(startCell);
                 // everythingAsString is not used; every cell is written with the object that is in
                 // the table.
-                int startRow2 = RowFromCellName(startCell);
+                int startRow = RowFromCellName(startCell);
 
                 //Sätt startpositioner
-                int col2Int = startCol2Int;
+                int colInt = startColInt;
                 // A table with no rows writes only the header row.
-                int row2Int = startRow2;
+                int rowInt = startRow;
 
                 //Skriv titlarna i första raden
                 foreach (DataColumn dc in dt.Columns)
                 {
                     // Column names go in unchanged, starting at the start column.
-                    SetCellValue(sheet, col2Int, row2Int, dc.ColumnName);
-                    col2Int++;
+                    SetCellValue(sheet, colInt, rowInt, dc.ColumnName);
+                    colInt++;
                 }
                 //Gå förbi rubriktext
-                row2Int++;
+                rowInt++;
 
                 //Skriv innehåll från raderna
                 //Sätt start på kolum/rad
                 foreach (DataRow dr in dt.Rows)
                 {
-                    // The column counter is reset for each row, so the table index is col2Int -
-                    // startCol2Int.
-                    col2Int = startCol2Int;
+                    // The column counter is reset for each row, so the table index is colInt -
+                    // startColInt.
+                    colInt = startColInt;
                     // With a start at column 3 and 4 columns, columns 3 to 6 are written.
-                    for (; col2Int < (dt.Columns.Count + startCol2Int); col2Int++)
+                    for (; colInt < (dt.Columns.Count + startColInt); colInt++)
                     {
                         // DBNull values are handed to EPPlus as they are.
-                        SetCellValue(sheet, col2Int, row2Int, dr[col2Int - startCol2Int]);
+                        SetCellValue(sheet, colInt, rowInt, dr[colInt - startColInt]);
                     }
                     // Each data row goes on the next sheet row with no gaps.
-                    row2Int++;
+                    rowInt++;
                 }
 
             }

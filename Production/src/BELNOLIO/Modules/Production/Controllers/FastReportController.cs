@@ -86,9 +86,9 @@ namespace BELNOLIO.Modules.Production.Controllers
                     // to the job, so later runs can print without a dialog.
                     job.Settings.PrinterName = frx.PrintSettings.Printer;
                 }
-                catch (Exception eioe)
+                catch (Exception ex)
                 {
-                    BELNOLIOCommonClasses.Logging.LogController.Instance.ItemError("Print misslyckades: " + eioe.Message, eioe);
+                    BELNOLIOCommonClasses.Logging.LogController.Instance.ItemError("Print misslyckades: " + ex.Message, ex);
                 }
             }
 
@@ -136,9 +136,9 @@ namespace BELNOLIO.Modules.Production.Controllers
                     BELNOLIOCommonClasses.Logging.LogController.Instance.NewMessage(string.Format("Exporterade: {0}", filename));
 
                 }
-                catch (Exception eioe)
+                catch (Exception ex)
                 {
-                    BELNOLIOCommonClasses.Logging.LogController.Instance.ItemError("Pdf misslyckades: " + eioe.Message, eioe);
+                    BELNOLIOCommonClasses.Logging.LogController.Instance.ItemError("Pdf misslyckades: " + ex.Message, ex);
                 }
             }
 

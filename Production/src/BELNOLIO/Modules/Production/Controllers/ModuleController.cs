@@ -180,7 +180,7 @@ namespace BELNOLIO.Modules.Production.Controllers
         /// Fills each component's stock and disposable stock (less what the reservation order
         /// holds) and how many of each article the components make.
         /// </summary>
-        public void AnalyzeAvailibility(List<ProduceableArticleListItem> articles)
+        public void AnalyzeAvailability(List<ProduceableArticleListItem> articles)
         {
             var reserved = GetReservedQuantities();
             foreach (var article in articles.Where(a => a.Recipe != null))
@@ -358,7 +358,7 @@ namespace BELNOLIO.Modules.Production.Controllers
             }
         }
 
-        public IEnumerable<ComplexOpenBooking> GetCompleBookingList()
+        public IEnumerable<ComplexOpenBooking> GetComplexBookingList()
         {
             var helper = new BookingHelper();
             helper.GetAllOpen();

@@ -34,7 +34,7 @@ namespace BELNOLIO.Modules.Production.Models
         public string MainSupplier { get; set; }
 
         /// <summary>
-        /// null until AnalyzeAvailibility has run.
+        /// null until AnalyzeAvailability has run.
         /// </summary>
         public int? PossibleToProduce { get; set; }
 

@@ -262,7 +262,7 @@ namespace BELNOLIO.Modules.Production.Views
 
                 // Availability is analysed again for the selected article only, so stock changes
                 // since the last full refresh show up.
-                ModuleController.Instance.AnalyzeAvailibility(pal);
+                ModuleController.Instance.AnalyzeAvailability(pal);
 
                 // Mono's grid fails when the position lies past the end of a shorter new list.
                 this.RecipeBS.Position = 0;

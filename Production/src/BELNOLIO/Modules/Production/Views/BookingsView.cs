@@ -55,7 +55,7 @@ namespace BELNOLIO.Modules.Production.Views
                 // ToArray takes the snapshot while still connected, so later filtering never
                 // enumerates the source after the disconnect in finally. Only bookings with
                 // Printed set are listed.
-                open_bookings=ModuleController.Instance.GetCompleBookingList().Where(w=> w.Printed).ToArray();
+                open_bookings=ModuleController.Instance.GetComplexBookingList().Where(w=> w.Printed).ToArray();
                 // Mono's grid fails when the position lies past the end of a shorter new list.
                 BookingsBS.Position = 0;
                 BookingsBS.DataSource = open_bookings;
