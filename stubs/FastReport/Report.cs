@@ -73,10 +73,3 @@ namespace FastReport.Export.Pdf
         public bool Compressed { get; set; }
     }
 }
-
-namespace FastReport.Export.Email
-{
-    public class EmailExport : ExportBase
-    {
-    }
-}

@@ -105,7 +105,7 @@ namespace BELNOLIO.Modules.Production.Controllers
                 orderhuvud.LoadRows();
                 // Only rows with an empty row type are taken, meaning article rows; other row
                 // types are skipped. A non-numeric row number makes Convert.ToInt32 throw.
-                var x = orderhuvud.rows.Where(w => w.Type_of_row == string.Empty).Select(s => new OrderConnection()
+                return orderhuvud.rows.Where(w => w.Type_of_row == string.Empty).Select(s => new OrderConnection()
                 {
                     ArticleNo = s.Article_number,
                     Text = s.Text,
@@ -113,7 +113,6 @@ namespace BELNOLIO.Modules.Production.Controllers
                     Quantity = s.QuantityOrdered,
                     QuantityExpected = s.QuantityExpected
                 }).ToList();
-                return x;
             }
         }
 

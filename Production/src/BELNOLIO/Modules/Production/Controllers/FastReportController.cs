@@ -142,10 +142,6 @@ namespace BELNOLIO.Modules.Production.Controllers
                 }
             }
 
-            // These two export objects are created and then left unused.
-            FastReport.Export.Pdf.PDFExport pdfExport = new FastReport.Export.Pdf.PDFExport();
-            FastReport.Export.Email.EmailExport emailExport = new FastReport.Export.Email.EmailExport();
-
         }
     }
 }
